@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using CRAXDRT;
@@ -63,7 +64,13 @@ namespace GTRozszerzenie
         try
           {
           // The report is opened through a temporary copy, and saving always goes through SaveAs
-          // to a new path chosen by the user.
+          // to a new path chosen by the user. The previous report is released first, so that its
+          // temporary copy isn't kept until the garbage collector gets to it.
+          if (_report != null && Marshal.IsComObject(_report))
+            {
+            Marshal.ReleaseComObject(_report);
+            _report = null;
+            }
           _report = _application.OpenReport(openFileDialog.FileName,
                                             CROpenReportMethod.crOpenReportByTempCopy);
 
