@@ -34,7 +34,7 @@ namespace GTRozszerzenie
     private System.Windows.Forms.SaveFileDialog saveFileDialog;
     private System.Windows.Forms.LinkLabel linkLabelStopkaWysokoscNowa;
     private System.Windows.Forms.ContextMenuStrip contextMenuStopkaWysokosc;
-    private System.Windows.Forms.ToolStripMenuItem menuItemNaglowekWysokoscAktualna;
+    private System.Windows.Forms.ToolStripMenuItem menuItemStopkaWysokoscAktualna;
     private System.Windows.Forms.Label labelStopkaWysokoscAktualna;
 
     
@@ -296,7 +296,7 @@ namespace GTRozszerzenie
       this.btnZapiszJako = new System.Windows.Forms.Button();
       this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
       this.contextMenuStopkaWysokosc = new System.Windows.Forms.ContextMenuStrip(this.components);
-      this.menuItemNaglowekWysokoscAktualna = new System.Windows.Forms.ToolStripMenuItem();
+      this.menuItemStopkaWysokoscAktualna = new System.Windows.Forms.ToolStripMenuItem();
       ((System.ComponentModel.ISupportInitialize)(this.numericUpDownStopkaWysokoscNowa)).BeginInit();
       this.groupBoxWzorzec.SuspendLayout();
       this.groupBoxStopkaWysokosc.SuspendLayout();
@@ -473,16 +473,16 @@ namespace GTRozszerzenie
       // contextMenuStopkaWysokosc
       // 
       this.contextMenuStopkaWysokosc.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemNaglowekWysokoscAktualna});
-      this.contextMenuStopkaWysokosc.Name = "contextMenuStripNowyKolor";
+            this.menuItemStopkaWysokoscAktualna});
+      this.contextMenuStopkaWysokosc.Name = "contextMenuStopkaWysokosc";
       this.contextMenuStopkaWysokosc.Size = new System.Drawing.Size(153, 48);
       // 
-      // menuItemNaglowekWysokoscAktualna
+      // menuItemStopkaWysokoscAktualna
       // 
-      this.menuItemNaglowekWysokoscAktualna.Name = "menuItemNaglowekWysokoscAktualna";
-      this.menuItemNaglowekWysokoscAktualna.Size = new System.Drawing.Size(152, 22);
-      this.menuItemNaglowekWysokoscAktualna.Text = "Aktualna";
-      this.menuItemNaglowekWysokoscAktualna.Click += new System.EventHandler(this.menuItemStopkaWysokoscAktualna_Click);
+      this.menuItemStopkaWysokoscAktualna.Name = "menuItemStopkaWysokoscAktualna";
+      this.menuItemStopkaWysokoscAktualna.Size = new System.Drawing.Size(152, 22);
+      this.menuItemStopkaWysokoscAktualna.Text = "Aktualna";
+      this.menuItemStopkaWysokoscAktualna.Click += new System.EventHandler(this.menuItemStopkaWysokoscAktualna_Click);
       // 
       // formMain
       // 

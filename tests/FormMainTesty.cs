@@ -172,7 +172,7 @@ namespace GTRozszerzenie.Testy
       typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
         .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0], MouseButtons.Left) });
       Assert.True(Pole<ContextMenuStrip>("contextMenuStopkaWysokosc").Visible);
-      Pole<ToolStripMenuItem>("menuItemNaglowekWysokoscAktualna").PerformClick();
+      Pole<ToolStripMenuItem>("menuItemStopkaWysokoscAktualna").PerformClick();
 
       Assert.Equal(1.00m, nowa.Value);
       }
