@@ -117,7 +117,7 @@ namespace GTRozszerzenie
         // The footer height shown is the space from the subreport's top edge to the bottom of the
         // section, not the whole section height. ZapiszJako adds Top back, so the subreport keeps
         // its position.
-        Decimal value = TwipToCm(Convert.ToInt32(_sectionPageFooter.Height - _subreportPageFooter.Top));
+        Decimal value = TwipToCm(_sectionPageFooter.Height - _subreportPageFooter.Top);
         
         textBoxWzorzecPlik.Text = openFileDialog.FileName;
 
@@ -138,7 +138,7 @@ namespace GTRozszerzenie
         
         // Resets to the designer's text, which uses a comma as the decimal separator.
         textBoxStopkaWysokoscAkt.Text = "0,00";
-        numericUpDownStopkaWysokoscNowa.Value = new Decimal(0, 0, 0, false, 2);
+        numericUpDownStopkaWysokoscNowa.Value = 0.00m;
 
         btnZapiszJako.Enabled = false;
 
@@ -241,7 +241,7 @@ namespace GTRozszerzenie
       {
       // A twip is 1/1440 inch, so 1 twip is about 0.0017639 cm. The result is rounded to 2 places
       // to match the spinner, e.g. 567 twips gives 1.0001, shown as 1.00.
-      return Decimal.Round((Decimal)value * 0.0017638888888889m, 2);
+      return Decimal.Round(value * 0.0017638888888889m, 2);
       }
 
     //--------------------------------------------------------------------------
